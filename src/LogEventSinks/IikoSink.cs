@@ -20,18 +20,18 @@ namespace Plugin.Extension.LogEventSinks
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
-            var str = logEvent.RenderMessage(_formatProvider);
+            var message = logEvent.RenderMessage(_formatProvider);
 
             // The exception is passed only for Error events; on other levels it is dropped, and
             // only the rendered message is logged.
             if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
-                PluginContext.Log.Error(str, logEvent.Exception);
+                PluginContext.Log.Error(message, logEvent.Exception);
             else if (logEvent.Level == LogEventLevel.Error)
-                PluginContext.Log.Error(str);
+                PluginContext.Log.Error(message);
             else if (logEvent.Level == LogEventLevel.Information)
-                PluginContext.Log.Info(str);
+                PluginContext.Log.Info(message);
             else
-                PluginContext.Log.Warn(str);
+                PluginContext.Log.Warn(message);
         }
     }
 }
